@@ -1,0 +1,8 @@
+/// <summary>
+/// Firing mode of a weapon, either fully automatic or semi-automatic.
+/// </summary>
+public enum Auto
+{
+    Full,
+    Semi
+}

@@ -443,19 +443,17 @@ public class LevelManagement : MonoBehaviour {
 			}
 			else if(isShowTime)
 			{
-				// In this list, missions 1 and 2 load the Eliminate1 and Defend2 scenes, and the
-				// buttons for missions 3 to 6 do nothing when unlocked.
 				GUI.Label(missionStatementR ,"This mission Objective is to Kill all enemies within time limit." ,missionStatementStyle);
 				if(GUI.Button(missionR1,"" ,missionStyle1))
 				{
-					Application.LoadLevel("Eliminate1");
+					Application.LoadLevel("Time1");
 				}
 				
 				if(PlayerPrefs.GetInt("TimeM1") == 1)
 				{
 					if(GUI.Button(missionR2,"" ,missionStyle2))
 					{
-						Application.LoadLevel("Defend2");
+						Application.LoadLevel("Time2");
 					}
 				}
 				else
@@ -468,6 +466,7 @@ public class LevelManagement : MonoBehaviour {
 				{
 					if(GUI.Button(missionR3,"" ,missionStyle3))
 					{
+						Application.LoadLevel("Time3");
 					}
 				}
 				else
@@ -480,6 +479,7 @@ public class LevelManagement : MonoBehaviour {
 				{
 					if(GUI.Button(missionR4,"" ,missionStyle4))
 					{
+						Application.LoadLevel("Time4");
 					}
 				}
 				else
@@ -492,6 +492,7 @@ public class LevelManagement : MonoBehaviour {
 				{
 					if(GUI.Button(missionR5,"" ,missionStyle5))
 					{
+						Application.LoadLevel("Time5");
 					}
 				}
 				else
@@ -504,6 +505,7 @@ public class LevelManagement : MonoBehaviour {
 				{
 					if(GUI.Button(missionR6,"" ,missionStyle6))
 					{
+						Application.LoadLevel("Time6");
 					}
 				}
 				else

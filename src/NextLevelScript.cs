@@ -422,16 +422,15 @@ public class NextLevelScript : MonoBehaviour
 			GUI.Label (missionStatementR, "This mission Objective is to Kill all enemies within time limit.", missionStatementStyle);
 			if(GUI.Button(missionR1, string.Empty, missionStyle1))
 			{
-				Application.LoadLevel("Eliminate1");
+				Application.LoadLevel("Time1");
 			}
 
-			// The Time mode reads its own TimeM1 to TimeM5 unlock keys, but the scenes it loads
-			// come from the other modes.
+			// Time unlock chain: TimeM1 through TimeM5 open scenes Time2 through Time6.
 			if(PlayerPrefs.GetInt("TimeM1") == 1)
 			{
 				if(GUI.Button(missionR2, string.Empty, missionStyle2))
 				{
-					Application.LoadLevel("Defend2");
+					Application.LoadLevel("Time2");
 				}
 			}
 			else
@@ -443,6 +442,7 @@ public class NextLevelScript : MonoBehaviour
 			{
 				if(GUI.Button(missionR3, string.Empty, missionStyle3))
 				{
+					Application.LoadLevel("Time3");
 				}
 			}
 			else
@@ -454,6 +454,7 @@ public class NextLevelScript : MonoBehaviour
 			{
 				if(GUI.Button(missionR4, string.Empty, missionStyle4))
 				{
+					Application.LoadLevel("Time4");
 				}
 			}
 			else
@@ -466,6 +467,7 @@ public class NextLevelScript : MonoBehaviour
 			{
 				if(GUI.Button(missionR5, string.Empty, missionStyle5))
 				{
+					Application.LoadLevel("Time5");
 				}
 			}
 			else
@@ -478,6 +480,7 @@ public class NextLevelScript : MonoBehaviour
 			{
 				if(GUI.Button(missionR6, string.Empty, missionStyle6))
 				{
+					Application.LoadLevel("Time6");
 				}
 			}
 			else

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Example;
@@ -39,6 +40,19 @@ namespace Tests
 		{
 			GameObject found = GameObject.Find(name);
 			return found ? found.GetComponent<T>() : null;
+		}
+
+		/// <summary>Every active object of that name, oldest first.</summary>
+		protected static List<GameObject> All(string name)
+		{
+			var found = new List<GameObject>();
+			for (GameObject go = GameObject.Find(name); go; go = GameObject.Find(name))
+			{
+				found.Add(go);
+				go.SetActive(false);
+			}
+			found.ForEach(go => go.SetActive(true));
+			return found;
 		}
 
 		protected static string Screen { get { return string.Join("\n", Engine.Screen); } }

@@ -50,7 +50,7 @@ namespace UnityEngine
 		public static IReadOnlyList<string> Screen { get; private set; } = new List<string>();
 		public static bool QuitRequested { get; internal set; }
 		public static string LoadedScene { get { return buildList[loadedLevel].Key; } }
-		public static float FrameLength { get { return 1f / (targetFrameRate > 0 ? targetFrameRate : 30); } }
+		internal static float FrameLength { get { return 1f / (targetFrameRate > 0 ? targetFrameRate : 30); } }
 
 		/// <summary>Starts afresh: registers the assets, loads the first scene and runs its first frame.</summary>
 		public static void Boot(List<KeyValuePair<string, Action>> scenes, Action registerAssets, string firstScene)

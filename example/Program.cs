@@ -67,7 +67,15 @@ namespace Example
 	{
 		static void Main(string[] args)
 		{
-			Game.Start(args.Length > 0 ? args[0] : null);
+			try
+			{
+				Game.Start(args.Length > 0 ? args[0] : null);
+			}
+			catch (ArgumentException e)
+			{
+				Console.Error.WriteLine(e.Message);
+				Environment.Exit(1);
+			}
 			Console.Write(Game.Report());
 			string line;
 			while (!Engine.QuitRequested && (line = Console.ReadLine()) != null && line.Trim() != "quit")

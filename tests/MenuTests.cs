@@ -51,7 +51,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void BuyingNeedsCashAboveThePrice()
+		public void Job3_BuyingNeedsCashAboveThePrice()
 		{
 			Prefs("TotalCash=3500");
 			Start();
@@ -93,7 +93,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void EquipHelmetAndArmorOnlyWhenOwned()
+		public void Job4_EquipHelmetAndArmorOnlyWhenOwned()
 		{
 			Prefs("Helmet3Locking=1");
 			Start();
@@ -121,7 +121,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void AMissionUnlocksOnlyWhenTheOneBeforeIsWon()
+		public void Job5_AMissionUnlocksOnlyWhenTheOneBeforeIsWon()
 		{
 			Prefs("DefendM1=1", "DefendM2=2", "ServiveM5=1");
 			Start();

@@ -40,7 +40,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void EachModeSpawnsOnItsOwnSchedule()
+		public void Job8_EachModeSpawnsOnItsOwnSchedule()
 		{
 			Start("Defend1");
 			Do("wait 4.5");
@@ -91,7 +91,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void HitsNeededFollowTheWeaponInHand()
+		public void Job9_HitsNeededFollowTheWeaponInHand()
 		{
 			int[] needed = { 3, 2, 2, 2, 1 };
 			for (int weapon = 0; weapon < 5; weapon++)
@@ -157,7 +157,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void DamageFollowsTheEquippedHelmetAndArmor()
+		public void Job12_DamageFollowsTheEquippedHelmetAndArmor()
 		{
 			Prefs("Helmet3Equiped=1", "Armor2Equiped=1");
 			Start("Eliminate1");
@@ -187,7 +187,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void EachTimeMissionHasItsOwnLimit()
+		public void Job13_EachTimeMissionHasItsOwnLimit()
 		{
 			int[] limits = { 120, 150, 160, 160, 180, 200 };
 			for (int mission = 1; mission <= 6; mission++)
@@ -205,7 +205,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void EachDefendMissionHasItsOwnLimits()
+		public void Job14_EachDefendMissionHasItsOwnLimits()
 		{
 			float[] times = { 65, 65, 135, 135, 135, 200 };
 			int[] escapes = { 6, 5, 8, 8, 10, 15 };

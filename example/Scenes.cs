@@ -59,17 +59,18 @@ namespace Example
 			test.AddComponent<StartAppBackPlugin>();
 		}
 
-		// The player stands at the origin. Route n comes from its corner of the map past the player
+		// The player stands at the origin, his centre 1 above the ground; the snipers' points are as
+		// high, so that a sniper's shot along its muzzle flies at him. Route n comes from its corner of the map past the player
 		// to the point where the DefendZone of the Defend levels lies; the wall covers route 1 only.
 		static void Mission(bool defend)
 		{
 			GameObject controls = Make("Controls", 0, 0, 0);
 			GameObject master = Make("GameMaster", 0, 0, 0);
 			GameMaster waves = master.AddComponent<GameMaster>();
-			waves.sniperSpawn1 = Make("SniperSpawn1", -20, 0, 40);
-			waves.sniperSpawn2 = Make("SniperSpawn2", 20, 0, 40);
-			Make("SniperRoute1", -14, 0, 26);
-			Make("SniperRoute2", 14, 0, 26);
+			waves.sniperSpawn1 = Make("SniperSpawn1", -20, 1, 40);
+			waves.sniperSpawn2 = Make("SniperSpawn2", 20, 1, 40);
+			Make("SniperRoute1", -14, 1, 26);
+			Make("SniperRoute2", 14, 1, 26);
 			master.AddComponent<PlayerHealth>().controlCFPP = controls;
 			master.AddComponent<PauseResume>().cppp = controls;
 			master.AddComponent<StartSoundPlaying>();
@@ -130,9 +131,9 @@ namespace Example
 		{
 			GameObject sniper = Make(name, 0, 0, 0);
 			sniper.tag = "Enemy";
-			Box(sniper, new Vector3(0, 1, 0), new Vector3(1, 2, 1));
+			Box(sniper, new Vector3(0, 0, 0), new Vector3(1, 2, 1));
 			sniper.AddComponent<Animation>();
-			GameObject muzzle = Make("muzzle", 0, 1.6f, 0.8f, sniper.transform);
+			GameObject muzzle = Make("muzzle", 0, 0, 0.8f, sniper.transform);
 			if (first)
 				sniper.AddComponent<SniperScript>().muzzle = muzzle;
 			else

@@ -28,12 +28,16 @@ namespace Tests
 			Do("wait 3");
 			Assert.Equal("WaypointRoute2", MemoryOf(All("Soldier3(Clone)")[1]).GetItem<string>("path"));
 
-			Do("wait 2.5");
+			Do("wait 1.6");
+			Vector3 cover = first.transform.position;
+			Assert.True(Vector3.Distance(cover, new Vector3(-22, 0, 22)) < 0.8f);
 			Assert.InRange(MemoryOf(first).GetItem<float>("Timer"), 2f, 8f);
 			Assert.False(MemoryOf(first).GetItem<bool>("attack"));
-			Do("wait 4");
+			Do("wait 1");
+			Assert.Equal(cover, first.transform.position);
+			Do("wait 12.5");
 			Assert.True(MemoryOf(first).GetItem<bool>("attack"));
-			Assert.Equal(new Vector3(-12, 0, 12), MemoryOf(first).GetItem<Vector3>("NextPoint"));
+			Assert.Contains(MemoryOf(first).GetItem<Vector3>("NextPoint"), new[] { new Vector3(-12, 0, 12), new Vector3(-8, 0, 8) });
 			Assert.True(first.transform.position.x > -17 && first.transform.position.z < 17);
 		}
 
@@ -44,7 +48,7 @@ namespace Tests
 			Assert.DoesNotContain("sound: rifle", Do("wait 12"));
 			var seen = new HashSet<int>();
 			string fired = "";
-			for (int step = 0; step < 70; step++)
+			for (int step = 0; step < 130; step++)
 			{
 				fired += Do("wait 0.1");
 				seen.Add(All("bullet(Clone)").Count);
@@ -79,6 +83,7 @@ namespace Tests
 			Assert.False(sniper.GetComponent<SniperScript>().movingTowardsSpawnPoint);
 			Assert.True(Vector3.Distance(sniper.transform.position, GameObject.Find("SniperRoute1").transform.position) < 1);
 			Assert.Equal(new[] { "Soldier4 reload", "Soldier4 shooting", "Soldier5 reload", "Soldier5 shooting", "Soldier5 walk" }, new SortedSet<string>(seen));
+			Assert.True(Find<PlayerHealth>("GameMaster").healthBarR.width < 460);
 		}
 
 		[Fact]
@@ -86,7 +91,7 @@ namespace Tests
 		{
 			Start("Eliminate1");
 			PlayerHealth health = Find<PlayerHealth>("GameMaster");
-			GameObject sniper = (GameObject)Object.Instantiate(Resources.Load("Soldier4", typeof(GameObject)), new Vector3(0, 0, 6), Quaternion.identity);
+			GameObject sniper = (GameObject)Object.Instantiate(Resources.Load("Soldier4", typeof(GameObject)), new Vector3(0, 1, 6), Quaternion.identity);
 			GameObject bullet = Fire(new Vector3(0, 1, 12), new Vector3(0, 1, 0));
 			Assert.False(bullet);
 			Assert.True(sniper);

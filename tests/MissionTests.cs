@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using UnityEngine;
@@ -194,14 +195,41 @@ namespace Tests
 				Assert.Contains("Time: " + limits[mission - 1] + "\n", Start("Time" + mission));
 		}
 
+		static List<GameObject> Soldiers() { return All("Soldier2(Clone)").Concat(All("Soldier3(Clone)")).ToList(); }
+
 		[Fact]
 		public void Job14_SoldiersReachingTheZoneAreCountedAndRemoved()
 		{
 			Start("Defend1");
 			DestroySoldierScript zone = Find<DestroySoldierScript>("DefendZone");
-			Do("wait 36");
-			Assert.InRange(zone.totalSoldier_Defend, 1, 6);
-			Assert.Equal(10 - zone.totalSoldier_Defend, All("Soldier2(Clone)").Count + All("Soldier3(Clone)").Count);
+			List<GameObject> before = Soldiers();
+			for (int step = 0; step < 600 && zone.totalSoldier_Defend == 0; step++)
+			{
+				before = Soldiers();
+				Do("wait 0.1");
+			}
+			Assert.InRange(zone.totalSoldier_Defend, 1, 2);
+			Assert.Equal(zone.totalSoldier_Defend, before.Count(soldier => !soldier));
+		}
+
+		[Fact]
+		public void Job14_ASoldierKilledBeforeTheZoneIsNotCounted()
+		{
+			Start("Defend1");
+			DestroySoldierScript zone = Find<DestroySoldierScript>("DefendZone");
+			Vector3 beforeZone = new Vector3(0, 0, -3);
+			GameObject killed = null;
+			for (int step = 0; step < 600 && !killed; step++)
+			{
+				Do("wait 0.1");
+				killed = Soldiers().FirstOrDefault(soldier => Vector3.Distance(soldier.transform.position, beforeZone) < 0.5f);
+			}
+			Soldiers().ForEach(soldier => Enumerable.Range(0, 3).ToList().ForEach(hit => soldier.SendMessage("HitBullet")));
+			Do("wait 0.9");
+			Assert.True(Vector3.Distance(killed.transform.position, beforeZone) < 0.5f);
+			Do("wait 0.2");
+			Assert.False(killed);
+			Assert.Equal(0, zone.totalSoldier_Defend);
 		}
 
 		[Fact]

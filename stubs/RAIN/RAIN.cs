@@ -1,6 +1,7 @@
 // Stand-in for the RAIN AI middleware: a rig whose mind is a list of actions (Start once, Execute
-// every frame), a working memory, and waypoint sets that the rig walks its body along. Only what
-// the game's scripts call. Not RAIN's code.
+// every frame), a working memory, and waypoint sets that the rig walks its body along. The rig also
+// plays the soldier's behaviour tree: a dead body stays put, and a soldier waits at a cover point.
+// Only what the game's scripts call. Not RAIN's code.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -33,6 +34,9 @@ namespace RAIN.Core
 		// Units a second along the path.
 		const float walkingPace = 2f;
 		int nextWaypoint;
+		// True from the frame TakeCover stops the soldier until it leaves that cover point.
+		bool atCover;
+		float coverLeft;
 
 		public AI AI { get; private set; }
 
@@ -58,7 +62,25 @@ namespace RAIN.Core
 		{
 			foreach (RAINAction action in AI.Mind)
 				action.Execute(AI);
-			WaypointSet path = NavigationManager.Instance.GetWaypointSet(AI.WorkingMemory.GetItem<string>("path"));
+			Memory memory = AI.WorkingMemory;
+			if (memory.GetItem<bool>("dead"))
+				return;
+			// Still for the "Timer" held when TakeCover stopped it; after that it walks on, once.
+			if (memory.GetItem("moving") is false)
+			{
+				if (!atCover)
+				{
+					atCover = true;
+					coverLeft = memory.GetItem<float>("Timer");
+				}
+				coverLeft -= Time.deltaTime;
+				if (coverLeft > 0)
+					return;
+				memory.SetItem("moving", true);
+			}
+			else
+				atCover = false;
+			WaypointSet path = NavigationManager.Instance.GetWaypointSet(memory.GetItem<string>("path"));
 			if (path == null || nextWaypoint >= path.Waypoints.Count)
 				return;
 			Vector3 target = path.Waypoints[nextWaypoint].position;
@@ -72,7 +94,7 @@ namespace RAIN.Core
 
 namespace RAIN.Action
 {
-	public enum ActionResult { SUCCESS, RUNNING, FAILURE }
+	public enum ActionResult { SUCCESS }
 
 	[AttributeUsage(AttributeTargets.Class)]
 	public class RAINActionAttribute : Attribute

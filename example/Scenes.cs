@@ -60,8 +60,9 @@ namespace Example
 		}
 
 		// The player stands at the origin, his centre 1 above the ground; the snipers' points are as
-		// high, so that a sniper's shot along its muzzle flies at him. Route n comes from its corner of the map past the player
-		// to the point where the DefendZone of the Defend levels lies; the wall covers route 1 only.
+		// high, so that a sniper's shot along its muzzle flies at him. Route n comes from its corner
+		// of the map past the player to the point where the DefendZone of the Defend levels lies; the
+		// wall covers route 1 only.
 		static void Mission(bool defend)
 		{
 			GameObject controls = Make("Controls", 0, 0, 0);

@@ -224,7 +224,9 @@ namespace Tests
 				Do("wait 0.1");
 				killed = Soldiers().FirstOrDefault(soldier => Vector3.Distance(soldier.transform.position, beforeZone) < 0.5f);
 			}
-			Soldiers().ForEach(soldier => Enumerable.Range(0, 3).ToList().ForEach(hit => soldier.SendMessage("HitBullet")));
+			foreach (GameObject soldier in Soldiers())
+				for (int hit = 0; hit < 3; hit++)
+					soldier.SendMessage("HitBullet");
 			Do("wait 0.9");
 			Assert.True(Vector3.Distance(killed.transform.position, beforeZone) < 0.5f);
 			Do("wait 0.2");

@@ -421,9 +421,9 @@ public class GameMaster : MonoBehaviour {
                         GetComponent<StartSoundPlaying>().AlertEnemiesComing();
                         // Copies made by Instantiate are named with a "(Clone)" suffix. This skips
                         // the sniper while an active Soldier4 copy exists, so a second one is not
-                        // added beside it.
+                        // added beside it, and the kill target drops by the one not spawned.
                         if ( GameObject.Find("Soldier4(Clone)")){
-                            
+                            totalEnemiesToKill--;
                         } else {
                             // sniperSpawn1 and sniperSpawn2 are not set in Start, so they must be
                             // assigned on the component for levels 19 to 30.
@@ -441,7 +441,7 @@ public class GameMaster : MonoBehaviour {
                     if(abForSpawning == 3) {
                         abForSpawning = 4;
                         if ( GameObject.Find("Soldier5(Clone)")){
-                            
+                            totalEnemiesToKill--;
                         } else {
                             Instantiate(soldier5, sniperSpawn2.transform.position, sniperSpawn2.transform.rotation);
                         }
@@ -471,7 +471,7 @@ public class GameMaster : MonoBehaviour {
                         abForSpawning = 2;
                         GetComponent<StartSoundPlaying>().AlertEnemiesComing();
                         if ( GameObject.Find("Soldier4(Clone)")){
-                            
+                            totalEnemiesToKill--;
                         } else {
                             Instantiate(soldier4, sniperSpawn1.transform.position, sniperSpawn1.transform.rotation);
                         }
@@ -487,7 +487,7 @@ public class GameMaster : MonoBehaviour {
                     if(abForSpawning == 3) {
                         abForSpawning = 4;
                         if ( GameObject.Find("Soldier5(Clone)")){
-                            
+                            totalEnemiesToKill--;
                         } else {
                             Instantiate(soldier5, sniperSpawn2.transform.position, sniperSpawn2.transform.rotation);
                         }

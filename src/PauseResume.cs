@@ -75,8 +75,9 @@ public class PauseResume : MonoBehaviour
 
 
 		if (Input.GetKeyDown (KeyCode.Escape)) {
-			// Escape only clears isPause. cppp stays inactive and isShowPlayerHealth keeps its
-			// value, unlike the Resume button.
+			// Escape clears isPause and shows the health bars again, like the Resume button. cppp
+			// is left to the quit prompt that PlayerHealth opens on the same key, which restores it.
+			this.gameObject.GetComponent<PlayerHealth>().isShowPlayerHealth = false;
 			isPause = false;
 		}
 	}

@@ -302,6 +302,8 @@ public class PlayerHealth : MonoBehaviour
 				Time.timeScale = 1;
 				
 				controlCFPP.SetActive(true);
+				
+				adBool = true;
 			}
 			
 		}

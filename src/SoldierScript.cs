@@ -111,7 +111,6 @@ public class SoldierScript : MonoBehaviour
 					ab=2;
 					
 					GameObject.Find("GameMaster").GetComponent<StartSoundPlaying>().EnemyDown();
-					GameObject.Find("GameMaster").GetComponent<StartSoundPlaying>().EnemyDown();
 					
 					
 					GameObject.Find("GameMaster").GetComponent<PlayerHealth>().totalCash += Random.Range(70, 100);

@@ -85,7 +85,6 @@ public class SoldierScriptForSniper : MonoBehaviour {
 				{
 					ab = 2;
 					GameObject.Find("GameMaster").GetComponent<StartSoundPlaying>().EnemyDown();
-					GameObject.Find("GameMaster").GetComponent<StartSoundPlaying>().EnemyDown();
 					GameObject.Find("GameMaster").GetComponent<PlayerHealth>().totalCash+=Random.Range(70,100);
 					GameObject.Find("GameMaster").GetComponent<PlayerHealth>().XP+=Random.Range(30,50);
 					GameObject.Find("GameMaster").GetComponent<GameMaster>().totalEnemiesKilled+=1;

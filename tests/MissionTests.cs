@@ -131,6 +131,22 @@ namespace Tests
 		}
 
 		[Fact]
+		public void Job10_ASniperLeftAliveIntoTheNextWaveDoesNotBlockTheWin()
+		{
+			Prefs("Weapon1Equiped5=1");
+			Start("Sniper2");
+			for (int second = 1; second <= 85; second++)
+			{
+				Do("wait 1");
+				foreach (GameObject enemy in All("Soldier1(Clone)").Concat(All("Soldier5(Clone)")))
+					enemy.SendMessage("HitBullet");
+				if (second > 50)
+					All("Soldier4(Clone)").ForEach(sniper => sniper.SendMessage("HitBullet"));
+			}
+			Assert.Contains("Mission Completed", Do("wait 4"));
+		}
+
+		[Fact]
 		public void Job11_LostHealthFailsTheMission()
 		{
 			Start("Eliminate1");
@@ -276,6 +292,10 @@ namespace Tests
 			Assert.Contains("scene: Eliminate1", Do("click pauseStyle", "click Restart"));
 			Assert.Contains("scene: Level0", Do("click pauseStyle", "click MainMenu"));
 			Assert.Equal(1, Time.timeScale);
+
+			// Back while paused opens the quit prompt; after No the health bars come back.
+			Start("Eliminate1");
+			Assert.Contains("<healthBarStyle 460>", Do("click pauseStyle", "key Escape", "click No"));
 		}
 
 		[Fact]

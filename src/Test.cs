@@ -23,11 +23,11 @@ public class Test : MonoBehaviour {
 	{
 		// Scale factors per axis. For example, on 1920 by 1080 the width scale is 1.5 and the
 		// height scale is 1.35, so on other aspect ratios buttons stretch unevenly.
-		float Width = Screen.width / native_Width;
-		float Height = Screen.height/ native_Height;
+		float rx = Screen.width / native_Width;
+		float ry = Screen.height/ native_Height;
 		// The matrix scales both drawing and click areas, so the fixed rectangles below keep
 		// working at any resolution.
-		GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(Width, Height, 1));	
+		GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(rx, ry, 1));	
 			// Rows sit at y 10, 120, 200, 260 and 330, with columns every 110 starting at x 10, in
 			// 100 by 50 buttons. Each string must match a scene name in the build exactly.
 			if(GUI.Button(new Rect(10, 10, 100, 50), "Defend1"))

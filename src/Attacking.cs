@@ -64,10 +64,10 @@ public class Attacking : MonoBehaviour
 
                                 // The body turns first, then the gun, so bullets spawn with the
                                 // gun's rotation aimed at "FPS Character".
-                                transform.root.transform.LookAt(GameObject.Find("FPS Character").transform.position);
+                                transform.root.LookAt(GameObject.Find("FPS Character").transform.position);
                                 transform.LookAt(GameObject.Find("FPS Character").transform.position);
                                 GameObject.Find("GameMaster").GetComponent<StartSoundPlaying>().Fire();
-                                Instantiate(bullet, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation);
+                                Instantiate(bullet, transform.position, transform.rotation);
                                 Instantiate(muzzle, transform.position, transform.rotation);
 
                             }

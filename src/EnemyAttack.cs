@@ -32,7 +32,7 @@ public class EnemyAttack : RAINAction
     {
         // AttackToggle only sets isAttack to true, and Attacking never clears it. Firing then
         // depends on the "attack" and "dead" items.
-        Muzz.gameObject.GetComponent<Attacking>().AttackToggle();
+        Muzz.GetComponent<Attacking>().AttackToggle();
         // Same standing box as AllocatingRoutes, so the soldier stands while shooting.
         ai.Body.GetComponent<BoxCollider>().center = new Vector3(0.08f, 1.29f, 0.1f);
         ai.Body.GetComponent<BoxCollider>().size = new Vector3(1f, 2.74f, 0.78f);

@@ -39,10 +39,9 @@ public class PauseResume : MonoBehaviour
 	{
 		Heyzap.HeyzapAds.Start ("YOUR_HEYZAP_PUBLISHER_ID", Heyzap.HeyzapAds.FLAG_NO_OPTIONS);
 		Heyzap.HZInterstitialAd.Fetch ();
-		int PlayLevel = Application.loadedLevel;
 		// Saves the current scene index under "Level" so other screens can reload the level being
 		// played.
-		PlayerPrefs.SetInt ("Level", PlayLevel);
+		PlayerPrefs.SetInt ("Level", Application.loadedLevel);
 		isPause = false;
 		adBool = true;
 	}

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Runs the wave schedule for the loaded scene, chosen by build index. Levels 1 to 6 run the
-/// eliminate cycle, 7 to 12 the defend cycle, 13 to 18 the totalTimeForServive cycle, 19 to 24 the
+/// eliminate cycle, 7 to 12 the defend cycle, 13 to 18 the survive cycle, 19 to 24 the
 /// sniper cycle, and 25 to 30 the timed cycle. Any other index gets no waves and no spawns.
 /// </summary>
 public class GameMaster : MonoBehaviour {
